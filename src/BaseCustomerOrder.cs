@@ -63,7 +63,7 @@ namespace JALDERO.Entity.DB
         {
             using (SqlDataAdapter da = new SqlDataAdapter())
             {
-                da.SelectCommand = db.Database.Connection.CreateCommand();
+                da.SelectCommand = (SqlCommand)db.Database.Connection.CreateCommand();
                 da.SelectCommand.CommandText = queryText;
                 if (parametes != null)
                     da.SelectCommand.Parameters.AddRange(parametes);
