@@ -35,7 +35,19 @@ namespace JALDERO.Entity.DB
         /// <returns></returns>
         public Hashtable SearchEmployees(string key, int index, int size, string sortField, string sortOrder)
         {
-            return null;
+            IQueryable<t_base_employee> query = entity.t_base_employee;
+            if (!string.IsNullOrEmpty(key))
+            {
+                query = query.Where(s => s.name.Contains(key));
+            }
+            ParameterExpression s1 = Expression.Parameter(typeof(t_base_employee), "s");
+            LambdaExpression sort = Expression.Lambda(Expression.Property(s1, string.IsNullOrEmpty(sortField) ? "name" : sortField), s1);
+            string method = sortOrder == "desc" ? "OrderByDescending" : "OrderBy";
+            var sorted = (IQueryable<t_base_employee>)query.Provider.CreateQuery(Expression.Call(typeof(Queryable), method, new[] { typeof(t_base_employee), sort.ReturnType }, query.Expression, Expression.Quote(sort)));
+            Hashtable jo = new Hashtable();
+            jo["data"] = sorted.Skip(index * size).Take(size).ToList();
+            jo["total"] = query.Count();
+            return jo;
         }
 
         /// <summary>
@@ -44,7 +56,7 @@ namespace JALDERO.Entity.DB
         /// <returns></returns>
         public String GetDeptJson()
         {
-            return "";
+            return Globals.ObjectToJSON(entity.t_base_department.Select(s => new { id = s.id, text = s.name }).ToList());
         }
 
         /// <summary>
@@ -200,7 +212,8 @@ namespace JALDERO.Entity.DB
             using (Solvevex_TestEntities entity = new Solvevex_TestEntities())
             {
                 entity.t_mains.Add(main);
-                details.ForEach(d => entity.t_details.Add(d));
+                entity.SaveChanges();
+                details.ForEach(d => { d.t_main_id = main.id; entity.t_details.Add(d); });
                 entity.SaveChanges();
 
                 return main;

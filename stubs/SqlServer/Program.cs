@@ -52,8 +52,8 @@ class Session
     {
         var connection = new SqliteConnection(ConnectionString);
         connection.Open();
-        // Text compares as under SQL Server's default collation: case-insensitive, trailing spaces ignored.
-        connection.CreateCollation("BINARY", (a, b) => string.Compare(a.TrimEnd(' '), b.TrimEnd(' '), StringComparison.OrdinalIgnoreCase));
+        // SQL Server's default collation: case-insensitive, trailing spaces ignored.
+        connection.CreateCollation("CI_AS", (a, b) => string.Compare(a.TrimEnd(' '), b.TrimEnd(' '), StringComparison.OrdinalIgnoreCase));
         connection.CreateFunction("serverproperty", (string name) => name == "EngineEdition" ? (object)3L : null);
         raw.sqlite3_busy_timeout(connection.Handle, 30000);
         return connection;
@@ -261,6 +261,7 @@ class Session
     void Execute(string text, Dictionary<string, object> parameters, byte done)
     {
         foreach (var (sql, kind) in TSql.Translate(text))
+        { if (Environment.GetEnvironmentVariable("TRACE") != null) Console.Error.WriteLine(sql + " -- " + string.Join(",", parameters.Select(p => p.Key + "=" + p.Value)));
         {
             int command = kind switch { "insert" => 0xC3, "update" => 0xC5, "delete" => 0xC4, _ => 0xC1 };
             try
@@ -280,7 +281,7 @@ class Session
                 Done(done, 0x03, command, 0);
                 break;
             }
-        }
+        }}
         Done(done == 0xFD ? (byte)0xFD : (byte)0xFE, 0, 0xC1, 0);
     }
 

@@ -99,8 +99,11 @@ static class TSql
         for (int i = from; i <= to && i < t.Count; i++) t[i] = "";
     }
 
+    static readonly string[] TextTypes = { "nvarchar", "varchar", "nchar", "char", "uniqueidentifier" };
+
     static void Rewrite(List<string> t)
     {
+        bool create = Is(t.First(w => !Blank(w)), "create");
         for (int i = 0; i < t.Count; i++)
         {
             string w = t[i];
@@ -118,6 +121,9 @@ static class TSql
                 t[i] = "last_insert_rowid";
             else if (Is(w, "max") && At(t, p) == "(" && At(t, n) == ")")
                 t[i] = "-1";
+            else if (create && TextTypes.Any(type => Is(w, type)))
+                // text compares as under SQL Server's default collation
+                t.Insert(At(t, n) == "(" ? Closing(t, n) + 1 : i + 1, " COLLATE CI_AS");
             else if (Is(w, "identity") && At(t, n) == "(")
             {
                 // int IDENTITY(1,1): SQLite's own row id, counting up and never reused.
