@@ -174,7 +174,8 @@ CREATE TABLE t_main_docs (
     note nvarchar(100),
     url nvarchar(100),
     doctype nvarchar(100),
-    created_dt datetime
+    created_dt datetime,
+    data varbinary(max)
 )
 
 CREATE TABLE t_main_errors (

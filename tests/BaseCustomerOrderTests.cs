@@ -121,7 +121,7 @@ public class BaseCustomerOrderTests
     public void GetDeclareGroupByOrgIDListsStoredGroupsByName()
     {
         string org = Db.Unique();
-        int id = new Random().Next(100000, 1000000);
+        int id = Db.NextId();
         Db.Exec("insert into t_base_declare_groups (id, org_id, name, ch_store) values (@p0, @p1, @p2, @p3)", id, org, "b", 0);
         Db.Exec("insert into t_base_declare_groups (id, org_id, name, ch_store) values (@p0, @p1, @p2, @p3)", id + 1, org, "a", 2);
         Db.Exec("insert into t_base_declare_groups (id, org_id, name, ch_store) values (@p0, @p1, @p2, @p3)", id + 2, org, "c", -1);
@@ -159,7 +159,7 @@ public class BaseCustomerOrderTests
     [Fact]
     public void EditReturnsTheCustomerProfile()
     {
-        int id = new Random().Next(100000, 1000000);
+        int id = Db.NextId();
         string org = Db.Unique();
         Guid creator = Employee("creator " + org, null, null), tracer = Employee("tracer " + org, null, null);
         Guid declareKind = Guid.NewGuid();

@@ -22,6 +22,14 @@ static class Db
         return row;
     }
 
+    static int id = 100000;
+
+    /// <summary>An id that no other test's row holds.</summary>
+    public static int NextId()
+    {
+        return System.Threading.Interlocked.Add(ref id, 10);
+    }
+
     public static string Unique()
     {
         return Guid.NewGuid().ToString("N").Substring(0, 12);

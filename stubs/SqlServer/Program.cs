@@ -261,7 +261,6 @@ class Session
     void Execute(string text, Dictionary<string, object> parameters, byte done)
     {
         foreach (var (sql, kind) in TSql.Translate(text))
-        { if (Environment.GetEnvironmentVariable("TRACE") != null) Console.Error.WriteLine(sql + " -- " + string.Join(",", parameters.Select(p => p.Key + "=" + p.Value)));
         {
             int command = kind switch { "insert" => 0xC3, "update" => 0xC5, "delete" => 0xC4, _ => 0xC1 };
             try
@@ -281,7 +280,7 @@ class Session
                 Done(done, 0x03, command, 0);
                 break;
             }
-        }}
+        }
         Done(done == 0xFD ? (byte)0xFD : (byte)0xFE, 0, 0xC1, 0);
     }
 
@@ -496,6 +495,17 @@ class ParameterReader
                         .ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture),
                 };
                 return (name, value);
+            }
+            case 0x2A:
+            {
+                int scale = Byte(), length = Byte();
+                if (length == 0) return (name, null);
+                byte[] v = Take(length);
+                long time = 0;
+                for (int i = length - 4; i >= 0; i--) time = time * 256 + v[i];
+                int days = v[length - 3] | v[length - 2] << 8 | v[length - 1] << 16;
+                var value = new DateTime(1, 1, 1).AddDays(days).AddTicks(time * (long)Math.Pow(10, 7 - scale));
+                return (name, value.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture));
             }
             case 0x6A: case 0x6C:
             {
