@@ -521,7 +521,7 @@ CREATE TABLE t_base_customer_fees (
     fee_type_id int,
     apply_port_no nvarchar(100),
     declare_id uniqueidentifier,
-    drawback_no nvarchar(100),
+    drawback_no int,
     trade_no nvarchar(100),
     container_type_no nvarchar(100),
     fee_cd nvarchar(100),

@@ -171,6 +171,7 @@ public class BaseCustomerOrderTests
         Db.Exec("insert into t_base_fees (id, org_id, fee_type_id, cd, name) values (@p0, @p1, @p2, @p3, @p4)", id, org, 2, "fee" + org, "fee name");
         Db.Exec("insert into t_base_customer_fees (t_base_customer_id, org_id, fee_type_id, apply_port_no, declare_id, drawback_no, fee_cd, sanitate_yn, stop_yn) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)",
             id, org, 2, "port" + org, declareKind, "02", "fee" + org, (short)1, (short)0);
+        Db.Exec("insert into t_base_customer_fees (t_base_customer_id, fee_type_id, drawback_no, sanitate_yn, stop_yn) values (@p0, @p1, @p2, @p3, @p4)", id, 1, "01", (short)0, (short)1);
         Db.Exec("insert into t_base_linkmen (customer_id, apply_port_no) values (@p0, @p1)", id, "port" + org);
         Db.Exec("insert into t_base_declare_groups (id, org_id, name) values (@p0, @p1, @p2)", id, org, "group");
         Db.Exec("insert into t_base_customer_declares (customer_id, apply_port_no, declare_group_id, trace_man_id) values (@p0, @p1, @p2, @p3)", id, "port" + org, id, tracer);
@@ -183,7 +184,9 @@ public class BaseCustomerOrderTests
         Assert.Equal(12.5m, (decimal)main["amount"]);
         Assert.Equal("creator " + org, (string)main["created_man"]);
         Assert.Equal("tracer " + org, (string)main["audit_by_name"]);
-        var cost = JArray.Parse((string)profile["cost"]).Single();
+        var costs = JArray.Parse((string)profile["cost"]).OrderBy(c => (int)c["fee_type_id"]).ToList();
+        Assert.Equal(new[] { "收入", "退税", "不包含", "是" }, new[] { "fee_type", "drawback", "sanitate", "stop" }.Select(f => (string)costs[0][f]));
+        var cost = costs[1];
         Assert.Equal("支出", (string)cost["fee_type"]);
         Assert.Equal("port name", (string)cost["apply_port"]);
         Assert.Equal("declare kind", (string)cost["declare"]);
