@@ -15,11 +15,11 @@ static class TSql
     public static List<(string Sql, string Kind)> Translate(string batch)
     {
         var statements = new List<(string, string)>();
-        foreach (var tokens in Split(Lexer.Matches(batch).Select(m => m.Value).ToList()))
+        foreach (var tokens in Split(Lexer.Matches(batch).Select(m => m.Value).ToList()).Where(s => !s.All(Blank)))
         {
+            string kind = tokens.First(t => !Blank(t)).ToLowerInvariant();
             Rewrite(tokens);
-            string sql = string.Concat(tokens).Trim();
-            if (sql.Length > 0) statements.Add((sql, tokens.First(t => !Blank(t)).ToLowerInvariant()));
+            statements.Add((string.Concat(tokens).Trim(), kind));
         }
         return statements;
     }
