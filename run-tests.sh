@@ -7,4 +7,5 @@ dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 src/Solvevex_Test.s
 standin=$!
 trap 'kill $standin' EXIT
 for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
+kill -0 $standin
 dotnet test tests
