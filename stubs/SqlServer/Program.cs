@@ -34,7 +34,7 @@ class Session
     public static string ConnectionString;
     static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
     static readonly byte[] Transaction = { 1, 0, 0, 0, 0, 0, 0, 0 };
-    static readonly DateTime SqlEpoch = new DateTime(1900, 1, 1);
+    public static readonly DateTime SqlEpoch = new DateTime(1900, 1, 1);
 
     readonly TcpClient client;
     readonly NetworkStream stream;
@@ -372,7 +372,6 @@ class Session
                 Byte(column.Length);
                 for (int i = 0; i < column.Length; i++) Byte((int)(l >> (8 * i)));
                 break;
-            case 0x68: Byte(1); Byte(Convert.ToDouble(value, c) != 0 ? 1 : 0); break;
             case 0x6D: Byte(8); Long(BitConverter.DoubleToInt64Bits(Convert.ToDouble(value, c))); break;
             case 0x6A:
                 decimal m = Math.Round(Convert.ToDecimal(value, c), column.Scale);
@@ -391,9 +390,7 @@ class Session
                 Bytes(value is byte[] g ? g : Guid.Parse((string)value).ToByteArray());
                 break;
             default:
-                byte[] data = column.Type == 0xA5
-                    ? (value as byte[] ?? Encoding.UTF8.GetBytes(Convert.ToString(value, c)))
-                    : Encoding.Unicode.GetBytes(value is byte[] b ? Encoding.UTF8.GetString(b) : Convert.ToString(value, c));
+                byte[] data = column.Type == 0xA5 ? (byte[])value : Encoding.Unicode.GetBytes(Convert.ToString(value, c));
                 Long(data.Length);
                 if (data.Length > 0) { Int(data.Length); Bytes(data); }
                 Int(0);
@@ -416,14 +413,10 @@ class Column
         {
             "int" or "integer" => ((byte)0x26, (byte)4),
             "smallint" => ((byte)0x26, (byte)2),
-            "bigint" => ((byte)0x26, (byte)8),
-            "tinyint" => ((byte)0x26, (byte)1),
-            "bit" => ((byte)0x68, (byte)1),
-            "float" or "real" => ((byte)0x6D, (byte)8),
-            "decimal" or "numeric" or "money" => ((byte)0x6A, (byte)17),
-            "datetime" or "datetime2" or "date" or "smalldatetime" => ((byte)0x6F, (byte)8),
+            "decimal" => ((byte)0x6A, (byte)17),
+            "datetime" => ((byte)0x6F, (byte)8),
             "uniqueidentifier" => ((byte)0x24, (byte)16),
-            "varbinary" or "binary" or "image" => ((byte)0xA5, (byte)0),
+            "varbinary" => ((byte)0xA5, (byte)0),
             null => FromValues(values),
             _ => ((byte)0xE7, (byte)0),
         };
@@ -470,6 +463,8 @@ class ParameterReader
         return value.ToArray();
     }
 
+    static string Text(DateTime value) => value.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+
     public (string Name, object Value) Parameter()
     {
         string name = Encoding.Unicode.GetString(Take(Byte() * 2));
@@ -477,7 +472,7 @@ class ParameterReader
         int type = Byte();
         switch (type)
         {
-            case 0x26: case 0x68: case 0x6D: case 0x6F: case 0x24:
+            case 0x26: case 0x68: case 0x6D: case 0x6F: case 0x24: // int, bit, float, datetime, uniqueidentifier
             {
                 Byte();
                 int length = Byte();
@@ -489,14 +484,11 @@ class ParameterReader
                     0x68 => (long)v[0],
                     0x6D => length == 4 ? (double)BitConverter.ToSingle(v) : BitConverter.ToDouble(v),
                     0x24 => new Guid(v).ToString().ToUpperInvariant(),
-                    _ => (length == 4
-                        ? new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(v)).AddMinutes(BitConverter.ToUInt16(v, 2))
-                        : new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(v)).AddTicks((long)Math.Round(BitConverter.ToUInt32(v, 4) * (TimeSpan.TicksPerSecond / 300.0))))
-                        .ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture),
+                    _ => Text(Session.SqlEpoch.AddDays(BitConverter.ToInt32(v)).AddTicks((long)Math.Round(BitConverter.ToUInt32(v, 4) * (TimeSpan.TicksPerSecond / 300.0)))),
                 };
                 return (name, value);
             }
-            case 0x2A:
+            case 0x2A: // datetime2
             {
                 int scale = Byte(), length = Byte();
                 if (length == 0) return (name, null);
@@ -504,10 +496,9 @@ class ParameterReader
                 long time = 0;
                 for (int i = length - 4; i >= 0; i--) time = time * 256 + v[i];
                 int days = v[length - 3] | v[length - 2] << 8 | v[length - 1] << 16;
-                var value = new DateTime(1, 1, 1).AddDays(days).AddTicks(time * (long)Math.Pow(10, 7 - scale));
-                return (name, value.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture));
+                return (name, Text(DateTime.MinValue.AddDays(days).AddTicks(time * (long)Math.Pow(10, 7 - scale))));
             }
-            case 0x6A: case 0x6C:
+            case 0x6A: case 0x6C: // decimal, numeric
             {
                 Byte();
                 Byte();
@@ -519,26 +510,22 @@ class ParameterReader
                 decimal value = new decimal(BitConverter.ToInt32(v, 0), BitConverter.ToInt32(v, 4), BitConverter.ToInt32(v, 8), !positive, (byte)scale);
                 return (name, (double)value);
             }
-            case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0xA5: case 0xAD:
+            case 0xE7: case 0xA5: // nvarchar, varbinary: up to max
             {
-                bool text = type is 0xE7 or 0xEF or 0xA7 or 0xAF;
                 int max = UShort();
-                if (text) Skip(5);
+                if (type == 0xE7) Skip(5);
                 byte[] v;
                 if (max == 0xFFFF) v = Plp();
                 else { int length = UShort(); v = length == 0xFFFF ? null : Take(length); }
-                if (v == null) return (name, null);
-                if (!text) return (name, v);
-                return (name, type is 0xE7 or 0xEF ? Encoding.Unicode.GetString(v) : Encoding.Latin1.GetString(v));
+                if (v == null || type == 0xA5) return (name, v);
+                return (name, Encoding.Unicode.GetString(v));
             }
-            case 0x63: case 0x23: case 0x22:
+            case 0x63: // ntext: a statement of over 4000 characters
             {
                 Int();
-                if (type != 0x22) Skip(5);
+                Skip(5);
                 int length = Int();
-                if (length == -1) return (name, null);
-                byte[] v = Take(length);
-                return (name, type == 0x63 ? Encoding.Unicode.GetString(v) : type == 0x23 ? Encoding.Latin1.GetString(v) : v);
+                return (name, length == -1 ? null : Encoding.Unicode.GetString(Take(length)));
             }
             default:
                 throw new NotSupportedException($"parameter type 0x{type:X2}");
