@@ -62,8 +62,8 @@ namespace JALDERO.Entity.DB
         public DataTable QueryToTable(Solvevex_TestEntities db, string queryText, SqlParameter[] parametes)
         {
             using (SqlDataAdapter da = new SqlDataAdapter())
+            using (da.SelectCommand = (SqlCommand)db.Database.Connection.CreateCommand())
             {
-                da.SelectCommand = (SqlCommand)db.Database.Connection.CreateCommand();
                 da.SelectCommand.CommandText = queryText;
                 if (parametes != null)
                     da.SelectCommand.Parameters.AddRange(parametes);

@@ -113,8 +113,8 @@ namespace JALDERO.Entity.DB
         public DataTable QueryToTable(string queryText, SqlParameter[] parametes)
         {
             using (DbDataAdapter adapter = new SqlDataAdapter())
+            using (adapter.SelectCommand = entity.Database.Connection.CreateCommand())
             {
-                adapter.SelectCommand = entity.Database.Connection.CreateCommand();
                 adapter.SelectCommand.CommandText = queryText;
                 if (parametes != null)
                     adapter.SelectCommand.Parameters.AddRange(parametes);
@@ -188,22 +188,28 @@ namespace JALDERO.Entity.DB
                             object result = Convert.ChangeType(value, info1.PropertyType);
                             info1.SetValue(main, Convert.ChangeType(value, info1.PropertyType), null);
                         }
-                        if (info1.PropertyType == typeof(DateTime))
+                        else if (info1.PropertyType == typeof(DateTime))
                         {
-                            DateTime value = (DateTime)info[info1.Name];
+                            DateTime value = Convert.ToDateTime(info[info1.Name]);
                             value = DateTime.SpecifyKind(value, DateTimeKind.Utc);
                             info1.SetValue(main, value, null);
 
                         }
                         else if (info1.PropertyType == typeof(DateTime?))
                         {
-                            DateTime? value = (DateTime?)info[info1.Name];
-                            DateTime? value1 = new DateTime?(DateTime.SpecifyKind(value.Value, DateTimeKind.Utc));
+                            DateTime? value = string.IsNullOrEmpty(Convert.ToString(info[info1.Name])) ? (DateTime?)null : Convert.ToDateTime(info[info1.Name]);
+                            DateTime? value1 = value == null ? value : new DateTime?(DateTime.SpecifyKind(value.Value, DateTimeKind.Utc));
                             info1.SetValue(main, value1, null);
                         }
+                        else if (!string.IsNullOrEmpty(Convert.ToString(info[info1.Name])))
+                        {
+                            Type type = Nullable.GetUnderlyingType(info1.PropertyType) ?? info1.PropertyType;
+                            info1.SetValue(main, type == typeof(Guid) ? new Guid(info[info1.Name].ToString()) : Convert.ChangeType(info[info1.Name], type), null);
+                        }
                     }
-                    catch (Exception ex1)
+                    catch (Exception)
                     {
+                        throw;
                     }
                 }
             }
@@ -252,10 +258,10 @@ namespace JALDERO.Entity.DB
                                 object result = Convert.ChangeType(value, info1.PropertyType);
                                 info1.SetValue(obj, Convert.ChangeType(value, info1.PropertyType), null);
                             }
-                            if (info1.PropertyType == typeof(DateTime))
+                            else if (info1.PropertyType == typeof(DateTime))
                             {
 
-                                DateTime value = (DateTime)info[info1.Name];
+                                DateTime value = Convert.ToDateTime(info[info1.Name]);
                                 value = DateTime.SpecifyKind(value, DateTimeKind.Utc);
                                 info1.SetValue(obj, value, null);
 
@@ -263,13 +269,19 @@ namespace JALDERO.Entity.DB
                             else if (info1.PropertyType == typeof(DateTime?))
                             {
 
-                                DateTime? value = (DateTime?)info[info1.Name];
-                                DateTime? value1 = new DateTime?(DateTime.SpecifyKind(value.Value, DateTimeKind.Utc));
+                                DateTime? value = string.IsNullOrEmpty(Convert.ToString(info[info1.Name])) ? (DateTime?)null : Convert.ToDateTime(info[info1.Name]);
+                                DateTime? value1 = value == null ? value : new DateTime?(DateTime.SpecifyKind(value.Value, DateTimeKind.Utc));
                                 info1.SetValue(obj, value1, null);
                             }
+                            else if (!string.IsNullOrEmpty(Convert.ToString(info[info1.Name])))
+                            {
+                                Type type = Nullable.GetUnderlyingType(info1.PropertyType) ?? info1.PropertyType;
+                                info1.SetValue(obj, type == typeof(Guid) ? new Guid(info[info1.Name].ToString()) : Convert.ChangeType(info[info1.Name], type), null);
+                            }
                         }
-                        catch (Exception ex1)
+                        catch (Exception)
                         {
+                            throw;
                         }
                     }
                 }
@@ -305,6 +317,7 @@ namespace JALDERO.Entity.DB
             var t_new_costs = (from t in solvevexEntities.t_new_costs where t.t_main_id == id select t).ToList();
 
             var t_accompany_details = (from t in solvevexEntities.t_accompany_details where t.t_main_id == id select t).ToList();
+            solvevexEntities.Dispose();
 
             var ddDoc = from t in t_main_docs select new { url = t.url, ddid = t.uuid, simple_note = t.note, fujin = Path.GetFileName(t.url) };
 
@@ -385,10 +398,12 @@ namespace JALDERO.Entity.DB
         /// <returns></returns>
         public t_mains GeTMains(int id)
         {
-            Solvevex_TestEntities solvevexEntities1 = new Solvevex_TestEntities();
+            using (Solvevex_TestEntities solvevexEntities1 = new Solvevex_TestEntities())
+            {
 
-            var t_mains = (from t in solvevexEntities1.t_mains where t.id == id select t).Single();
-            return t_mains;
+                var t_mains = (from t in solvevexEntities1.t_mains where t.id == id select t).Single();
+                return t_mains;
+            }
         }
         /// <summary>
         /// 查询商品列表方法
@@ -397,8 +412,10 @@ namespace JALDERO.Entity.DB
         /// <returns></returns>
         public List<t_goods_details> GetGoodsList(int id)
         {
-            Solvevex_TestEntities solvevexEntities1 = new Solvevex_TestEntities();
-            return (from g in solvevexEntities1.t_goods_details where g.t_main_id == id select g).ToList();
+            using (Solvevex_TestEntities solvevexEntities1 = new Solvevex_TestEntities())
+            {
+                return (from g in solvevexEntities1.t_goods_details where g.t_main_id == id select g).ToList();
+            }
         }
         /// <summary>
         ///  /提单附属信息查询方法
@@ -407,8 +424,10 @@ namespace JALDERO.Entity.DB
         /// <returns></returns>
         public List<t_details> GetDetailsList(int id)
         {
-            Solvevex_TestEntities solvevexEntities2 = new Solvevex_TestEntities();
-            return (from t in solvevexEntities2.t_details where t.t_main_id == id select t).ToList();
+            using (Solvevex_TestEntities solvevexEntities2 = new Solvevex_TestEntities())
+            {
+                return (from t in solvevexEntities2.t_details where t.t_main_id == id select t).ToList();
+            }
         }
         /// <summary>
         ///   //查询陪同人列表
@@ -417,8 +436,10 @@ namespace JALDERO.Entity.DB
         /// <returns></returns>
         public List<t_accompany_details> GetAccompanyList(int id)
         {
-            Solvevex_TestEntities solvevexEntities3 = new Solvevex_TestEntities();
-            return (from t in solvevexEntities3.t_accompany_details where t.t_main_id == id select t).ToList();
+            using (Solvevex_TestEntities solvevexEntities3 = new Solvevex_TestEntities())
+            {
+                return (from t in solvevexEntities3.t_accompany_details where t.t_main_id == id select t).ToList();
+            }
         }
         /// <summary>
         /// /查询报关类别
@@ -435,8 +456,10 @@ namespace JALDERO.Entity.DB
         /// <returns></returns>
         public string GetTradeName(string trandid)
         {
-            Solvevex_TestEntities solvevexEntities5 = new Solvevex_TestEntities();
-            return solvevexEntities5.t_base_codes.Where(t => t.zclass_id == 10 && t.zucode == trandid).Single().znamec;
+            using (Solvevex_TestEntities solvevexEntities5 = new Solvevex_TestEntities())
+            {
+                return solvevexEntities5.t_base_codes.Where(t => t.zclass_id == 10 && t.zucode == trandid).Single().znamec;
+            }
         }
 
     }

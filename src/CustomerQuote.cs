@@ -98,8 +98,8 @@ namespace JALDERO.Entity.DB
         public DataTable QueryToTable(Solvevex_TestEntities db, string queryText, SqlParameter[] parametes)
         {
             using (System.Data.Common.DbDataAdapter adapter = new System.Data.SqlClient.SqlDataAdapter())
+            using (adapter.SelectCommand = db.Database.Connection.CreateCommand())
             {
-                adapter.SelectCommand = db.Database.Connection.CreateCommand();
                 adapter.SelectCommand.CommandText = queryText;
                 if (parametes != null)
                     adapter.SelectCommand.Parameters.AddRange(parametes);

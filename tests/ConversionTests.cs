@@ -37,12 +37,13 @@ public class ConversionTests
     }
 
     [Fact]
-    public void GeDetailsSetsStringAndDateFields()
+    public void GeDetailsSetsThePostedFields()
     {
         var checkDate = new DateTime(2026, 3, 4, 5, 6, 7);
         var rows = new ArrayList
         {
-            new Hashtable { { "container_no", "CN-1" }, { "seal_no", null }, { "check_dt", (DateTime?)checkDate }, { "num_no", 7 } },
+            new Hashtable { { "container_no", "CN-1" }, { "seal_no", null }, { "check_dt", (DateTime?)checkDate }, { "num_no", 7 },
+                { "apply_cost", 12.5 }, { "fee_yn", true }, { "wharf_dt", "2026-03-04 05:06:07" }, { "audit_dt", null }, { "check_id", "" } },
             new Hashtable { { "container_no", "CN-2" }, { "unknown", "x" } },
         };
 
@@ -52,7 +53,15 @@ public class ConversionTests
         Assert.Equal("", details[0].seal_no);
         Assert.Equal(checkDate, details[0].check_dt);
         Assert.Equal(DateTimeKind.Utc, details[0].check_dt.Value.Kind);
-        Assert.Null(details[0].num_no);
+        Assert.Equal(7, details[0].num_no);
+        Assert.Equal(12.5m, details[0].apply_cost);
+        Assert.Equal((short)1, details[0].fee_yn);
+        Assert.Equal(checkDate, details[0].wharf_dt);
+        Assert.Null(details[0].audit_dt);
+        Assert.Null(details[0].check_id);
         Assert.Null(details[1].check_dt);
+
+        var bad = new ArrayList { new Hashtable { { "num_no", "seven" } } };
+        Assert.Throws<FormatException>(() => new CustomerOrder().GeDetails<t_details>("JALDERO.Entity.DB.t_details", bad));
     }
 }

@@ -14,7 +14,7 @@ public class CustomerOrderTests
         var order = new CustomerOrder();
         var rows = new ArrayList();
         foreach (string container in containers)
-            rows.Add(new Hashtable { { "container_no", container }, { "container_type_no", "40GP" } });
+            rows.Add(new Hashtable { { "container_no", container }, { "container_type_no", "40GP" }, { "apply_cost", 12.5 } });
         var head = new Hashtable { { "port_no", port }, { "trade_no", "T" + port }, { "loadport_dt", (DateTime?)new DateTime(2026, 5, 6) }, { "trans", null } };
         return order.Save(head, order.GeDetails<t_details>("JALDERO.Entity.DB.t_details", rows));
     }
@@ -33,6 +33,12 @@ public class CustomerOrderTests
         List<t_details> details = order.GetDetailsList(main.id);
         Assert.Equal(new[] { "C1", "C2" }, details.Select(d => d.container_no).OrderBy(c => c));
         Assert.All(details, d => Assert.Equal(main.id, d.t_main_id));
+        Assert.All(details, d => Assert.Equal(12.5m, d.apply_cost));
+
+        var none = new List<t_details>();
+        Assert.Equal(new DateTime(2026, 5, 7), order.GeTMains(order.Save(new Hashtable { { "loadport_dt", "2026-05-07" } }, none).id).loadport_dt);
+        Assert.Null(order.GeTMains(order.Save(new Hashtable { { "loadport_dt", null } }, none).id).loadport_dt);
+        Assert.Throws<FormatException>(() => order.Save(new Hashtable { { "loadport_dt", "not a date" } }, none));
     }
 
     [Fact]
